@@ -1,0 +1,59 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using BaseLib;
+using BaseLib.OS;
+using System.IO;
+
+namespace LauncherShell
+{
+    class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        static void Main(string[] args)
+        {
+            var newProcess = new Process();
+            newProcess.StartInfo = new ProcessStartInfo(Path.Combine(Environment.CurrentDirectory, "MarinerSetup.exe"));
+
+            if (args.Length > 0)
+            {
+                string arguments = string.Join(" ", args.ToArray());
+                newProcess.StartInfo.Arguments = arguments;
+            }
+
+            if (needAdminLauncher())
+                newProcess.StartInfo.Verb = "runas";
+
+            try //to avoid exceptions if the user is not allowed to run the program as admin
+            {
+                    newProcess.Start();
+            }
+            catch (Exception e)
+            {
+
+            }
+        }
+
+        private static bool needAdminLauncher()
+        {
+            try
+            {
+                BaseLib.OS.OperatingSystem os = CurrentOS.GetCurrentOS();
+                switch (os.OS)
+                {
+                    case OSVersion.Linux:
+                    case OSVersion.Mac:
+                        return false;
+                    default:
+                        return true;
+                }
+            }
+            catch (Exception e)
+            { }
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace BaseLib.OS
+{
+    public enum OSVersion
+    {
+        Windows,
+        Linux,
+        Mac
+    }
+}

@@ -1,0 +1,7 @@
+namespace BaseLib.OS
+{
+    public class OperatingSystem
+    {
+        public OSVersion OS { get; set; }
+    }
+}

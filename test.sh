@@ -1,13 +1,17 @@
 #!/bin/bash
-# Builds the launcher, then runs it under mono from stubs/ and from an empty folder.
+# Builds the launcher, then runs it under mono from another folder.
 cd "$(dirname "$0")"
 dotnet build src/001_INVESTIGATION___FIZESZT_S__26_UPDATE_/LauncherShell -o out || exit 1
+cp stubs/MarinerSetup.exe out/
 exe=$PWD/out/LauncherShell.exe line='MarinerSetup.exe stand-in started with:' pass=0 fail=0
+cd "$(mktemp -d)"
 check() {
     if [ "$2" = "$3" ]; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAIL $1: got '$2'"; fi
 }
-check "two arguments" "$(cd stubs && mono "$exe" a b)" "$line a b"
-check "no arguments" "$(cd stubs && mono "$exe")" "$line "
-check "no MarinerSetup.exe" "$(cd "$(mktemp -d)" && mono "$exe" a 2>&1; echo "exit $?")" "exit 0"
+check "two arguments" "$(mono "$exe" a b)" "$line a b"
+check "argument with spaces" "$(mono "$exe" "a  b")" "$line a  b"
+check "no arguments" "$(mono "$exe")" "$line "
+rm "${exe%/*}/MarinerSetup.exe"
+check "no MarinerSetup.exe" "$(mono "$exe" a 2>&1; echo "exit $?")" "exit 0"
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]

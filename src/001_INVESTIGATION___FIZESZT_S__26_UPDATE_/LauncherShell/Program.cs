@@ -4,6 +4,7 @@ using System.Linq;
 using BaseLib;
 using BaseLib.OS;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace LauncherShell
 {
@@ -15,11 +16,11 @@ namespace LauncherShell
         static void Main(string[] args)
         {
             var newProcess = new Process();
-            newProcess.StartInfo = new ProcessStartInfo(Path.Combine(Environment.CurrentDirectory, "MarinerSetup.exe"));
+            newProcess.StartInfo = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MarinerSetup.exe"));
 
             if (args.Length > 0)
             {
-                string arguments = string.Join(" ", args.ToArray());
+                string arguments = string.Join(" ", args.Select(a => "\"" + Regex.Replace(a, @"(\\*)(?=""|$)", "$1$1").Replace("\"", "\\\"") + "\""));
                 newProcess.StartInfo.Arguments = arguments;
             }
 

@@ -1,7 +1,7 @@
 #!/bin/bash
 # Builds the launcher, then runs it under mono from another folder.
 cd "$(dirname "$0")"
-dotnet build src/001_INVESTIGATION___FIZESZT_S__26_UPDATE_/LauncherShell -o out || exit 1
+dotnet build src/LauncherShell -o out || exit 1
 cp stubs/MarinerSetup.exe out/
 exe=$PWD/out/LauncherShell.exe line='MarinerSetup.exe stand-in started with:' pass=0 fail=0
 cd "$(mktemp -d)"

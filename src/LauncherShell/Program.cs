@@ -20,8 +20,7 @@ namespace LauncherShell
 
             if (args.Length > 0)
             {
-                string arguments = string.Join(" ", args.Select(a => "\"" + Regex.Replace(a, @"(\\*)(?=""|$)", "$1$1").Replace("\"", "\\\"") + "\""));
-                newProcess.StartInfo.Arguments = arguments;
+                newProcess.StartInfo.Arguments = string.Join(" ", args.Select(a => "\"" + Regex.Replace(a, @"(\\*)(?=""|$)", "$1$1").Replace("\"", "\\\"") + "\""));
             }
 
             if (needAdminLauncher())
